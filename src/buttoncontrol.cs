@@ -105,8 +105,8 @@ public class buttoncontrol : MonoBehaviour
 	private ButtonShine suipian2ShineSript;
 	private ButtonShine suipian3ShineSript;
 	public GameObject moneyButton;
-	private GamePool redGamePool;
-	private GamePool blueGamePool;
+	public GamePool redGamePool;
+	public GamePool blueGamePool;
 	public GamePool yellowGamePool;
 	private static bool ifskill1;
 	private static bool ifskill2;
@@ -825,7 +825,7 @@ public class buttoncontrol : MonoBehaviour
             button_Objectives.renderer.material.color = button2color;
             button_Starts.renderer.material.color = button3color;
             button_Store.renderer.material.color = button4color;
-            logo.renderer.material.color = button4color;
+            logo.renderer.material.color = button5color;
             crazybutton.renderer.material.color = button6color;
         }else if(ifBeginShowButton && fadeAlpha>=1)
         {
@@ -1313,12 +1313,12 @@ public class buttoncontrol : MonoBehaviour
         }
     }
     /// <summary>
-    /// This is the game-over path that does not consume lives. Unlike ExecuteDeath, it restores
-    /// meterNum to 300 and only recreates the banner on even counts.
+    /// This is the game-over path that does not consume lives. Unlike ExecuteDeath, it only
+    /// recreates the banner on even counts.
     /// </summary>
     public void directDead()
     {
-        meterNum = 300;
+        meterNum = 200;
         meterNum2 = 500;
         ifRunAgain = true;
 
@@ -2891,7 +2891,7 @@ public class buttoncontrol : MonoBehaviour
     /// Slot 3 is for 10000 m, with ten steps of 150 up to 1500.
     /// </summary>
     public void bet10000(){
-    	if(bitallnum_num >= 1500){
+    	if(bitallnum_num >= 150){
         	betnum3.gameObject.active = true;
     	betnum_ci3++;
     		if(betnum_ci3 <= 10)

@@ -1,0 +1,59 @@
+// The example host: it plays Unity's part. It loads the scene, then reads standard input a line at a time:
+// a number runs that many seconds of frames, "Escape" presses the back key for one frame, and anything else,
+// "METHOD [int]", is a tap sent to the controller's object. After each line it prints the time and the run's
+// distance, the visible texts and the visible buttons.
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+
+public static class Program
+{
+	public static void Main()
+	{
+		buttoncontrol game = Scene.Load();
+		PlayerLoop.Start();
+		string line;
+		while (!PlayerLoop.quit && (line = Console.ReadLine()) != null)
+		{
+			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			float seconds;
+			if (words.Length == 0)
+			{
+				continue;
+			}
+			if (float.TryParse(words[0], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+			{
+				PlayerLoop.Run(seconds);
+			}
+			else if (words[0] == "Escape")
+			{
+				Input.pressed.Add(KeyCode.Escape);
+				PlayerLoop.Frame();
+			}
+			else
+			{
+				game.gameObject.SendMessage(words[0], words.Length > 1 ? int.Parse(words[1]) : null);
+			}
+			Show();
+		}
+	}
+
+	private static void Show()
+	{
+		// The distance that the controller counts: twice the map's steps.
+		Console.WriteLine("-- " + Time.time.ToString("0.0", CultureInfo.InvariantCulture) + " s, distance "
+			+ MapManager.self.NowStep * 2 + "m");
+		foreach (GameObject obj in PlayerLoop.objects.Where(obj => obj.active))
+		{
+			SpriteText text = obj.GetComponent<SpriteText>();
+			if (text != null)
+			{
+				Console.WriteLine(obj.name + ": " + text.Text);
+			}
+		}
+		Console.WriteLine("buttons: " + string.Join(" ", PlayerLoop.objects
+			.Where(obj => obj.active && obj.name.IndexOf("button", StringComparison.OrdinalIgnoreCase) >= 0)
+			.Select(obj => obj.name)));
+	}
+}

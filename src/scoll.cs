@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class scoll : MonoBehaviour
+{
+	private GameObject myplayer;
+	
+	public void setPlayer(GameObject obj)
+	{
+		myplayer = obj;
+	}
+}
