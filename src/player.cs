@@ -20,8 +20,9 @@ public class player : MonoBehaviour
 	{
 		if(ifAlive && controlID == 0)
 		{
-			transform.position = transform.position + new Vector3(0f, 0f, nowSpeed*Time.deltaTime);
-			nowStep += nowSpeed*Time.deltaTime;
+			float move = nowSpeed*Time.deltaTime;
+			transform.position = transform.position + new Vector3(0f, 0f, move);
+			nowStep += move;
 			MapManager.self.NowStep = (int)nowStep;
 		}
 	}
