@@ -1,18 +1,22 @@
 // The example host: it plays Unity's part. It loads the scene, then reads standard input a line at a time:
 // a number runs that many seconds of frames, "Escape" presses the back key for one frame, and anything else,
 // "METHOD [int]", is a tap sent to the controller's object. After each line it prints the time and the run's
-// distance, the visible texts and the visible buttons.
+// distance, the visible texts and the visible buttons, then the objects shown and hidden since the line before.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
 public static class Program
 {
+	private static HashSet<GameObject> visible;
+
 	public static void Main()
 	{
 		buttoncontrol game = Scene.Load();
 		PlayerLoop.Start();
+		visible = new HashSet<GameObject>(PlayerLoop.objects.Where(obj => obj.active));
 		string line;
 		while (!PlayerLoop.quit && (line = Console.ReadLine()) != null)
 		{
@@ -55,5 +59,18 @@ public static class Program
 		Console.WriteLine("buttons: " + string.Join(" ", PlayerLoop.objects
 			.Where(obj => obj.active && obj.name.IndexOf("button", StringComparison.OrdinalIgnoreCase) >= 0)
 			.Select(obj => obj.name)));
+		HashSet<GameObject> now = new HashSet<GameObject>(PlayerLoop.objects.Where(obj => obj.active));
+		Changes("shown: ", PlayerLoop.objects.Where(obj => now.Contains(obj) && !visible.Contains(obj)));
+		Changes("hidden: ", PlayerLoop.objects.Where(obj => visible.Contains(obj) && !now.Contains(obj)));
+		visible = now;
+	}
+
+	private static void Changes(string title, IEnumerable<GameObject> changed)
+	{
+		string names = string.Join(" ", changed.Select(obj => obj.name));
+		if (names.Length > 0)
+		{
+			Console.WriteLine(title + names);
+		}
 	}
 }

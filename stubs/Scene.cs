@@ -62,6 +62,10 @@ public static class Scene
 		Hold(control.store_list_GameObject, "text_storeAllcoin", "circle_num", "tieshi_num", "wudi_num", "wudijiasu_num",
 			"manyCoin_num", "shop_circle_bar", "shop_tieshi_bar", "shop_wudi_bar", "shop_wudijiasu_bar", "lifeNumText",
 			"lifeMoney", "personOneStatic", "personTwoStatic");
+		foreach (string label in new[] { "circle_num", "tieshi_num", "wudi_num", "wudijiasu_num" })
+		{
+			GameObject.Find(label).GetComponent<SpriteText>().Text = "1500";
+		}
 		Hold(control.dialogBox, "text1", "text2", "text3");
 		Hold(control.myAllBat, "betmeter", "betcointitle1", "betcointitle2", "betcoin", "bitallnum", "betnum1", "betnum2",
 			"betnum3", "betnum4", "betnum5", "betnum6", "betGo", "allbitcoin");
