@@ -10,13 +10,13 @@ using UnityEngine;
 
 public static class Program
 {
-	private static HashSet<GameObject> visible;
+	private static List<GameObject> visible;
 
 	public static void Main()
 	{
 		buttoncontrol game = Scene.Load();
 		PlayerLoop.Start();
-		visible = new HashSet<GameObject>(PlayerLoop.objects.Where(obj => obj.active));
+		visible = PlayerLoop.objects.Where(obj => obj.active).ToList();
 		string line;
 		while (!PlayerLoop.quit && (line = Console.ReadLine()) != null)
 		{
@@ -48,7 +48,8 @@ public static class Program
 		// The distance that the controller counts: twice the map's steps.
 		Console.WriteLine("-- " + Time.time.ToString("0.0", CultureInfo.InvariantCulture) + " s, distance "
 			+ MapManager.self.NowStep * 2 + "m");
-		foreach (GameObject obj in PlayerLoop.objects.Where(obj => obj.active))
+		List<GameObject> now = PlayerLoop.objects.Where(obj => obj.active).ToList();
+		foreach (GameObject obj in now)
 		{
 			SpriteText text = obj.GetComponent<SpriteText>();
 			if (text != null)
@@ -56,12 +57,11 @@ public static class Program
 				Console.WriteLine(obj.name + ": " + text.Text);
 			}
 		}
-		Console.WriteLine("buttons: " + string.Join(" ", PlayerLoop.objects
-			.Where(obj => obj.active && obj.name.IndexOf("button", StringComparison.OrdinalIgnoreCase) >= 0)
+		Console.WriteLine("buttons: " + string.Join(" ", now
+			.Where(obj => obj.name.IndexOf("button", StringComparison.OrdinalIgnoreCase) >= 0)
 			.Select(obj => obj.name)));
-		HashSet<GameObject> now = new HashSet<GameObject>(PlayerLoop.objects.Where(obj => obj.active));
-		Changes("shown: ", PlayerLoop.objects.Where(obj => now.Contains(obj) && !visible.Contains(obj)));
-		Changes("hidden: ", PlayerLoop.objects.Where(obj => visible.Contains(obj) && !now.Contains(obj)));
+		Changes("shown: ", now.Except(visible));
+		Changes("hidden: ", visible.Except(now));
 		visible = now;
 	}
 
