@@ -377,7 +377,6 @@ public class buttoncontrol : MonoBehaviour
             PlayerPrefs.SetInt("personID",1);
         }else{
             personID = PlayerPrefs.GetInt("personID");
-            personID  = 1;
         }
         
         if(!PlayerPrefs.HasKey("playerTwonum"))
@@ -744,7 +743,8 @@ public class buttoncontrol : MonoBehaviour
 	        nowMeterNum2 = nowMeterNum*2;
 	        // Speed steps happen when steps pass 200, 500 and 800. The threshold then keeps
 	        // climbing by 300, so 1100, 1400 and later marks only advance the threshold without
-	        // adding speed. meterNum is static, and the death paths put it back for the next run.
+	        // adding speed. meterNum is static, and the death paths and resetScore put it back for
+	        // the next run.
 	        if(nowMeterNum > meterNum)
 	        {
 	        	if(meterNum == 200)
@@ -1283,7 +1283,7 @@ public class buttoncontrol : MonoBehaviour
             if(admobnum % 2==0)
             {
 
-            }else if(admobnum % 3 == 0 && rateID == -1)
+            }else if(admobnum % 3 == 0 && rateID != 1)
             {
                 EtceteraAndroid.resetAskForReview ();
                 EtceteraAndroid.askForReviewNow("Please rate my app!",
@@ -1291,6 +1291,7 @@ public class buttoncontrol : MonoBehaviour
                 	"com.drabenor.pyramidrun",
                 	false);
                 rateID = 1;
+                PlayerPrefs.SetInt("rateID",1);
             }
         }
         else
@@ -1301,10 +1302,12 @@ public class buttoncontrol : MonoBehaviour
             characterScript.giveLife();
             ifbeginScore = false;
             ifzanting = false;
+            // The revived run goes on, so its wager is not settled yet.
+            yield break;
         }
         
-        // In wager mode the bet is settled on every death, and the run-again and store buttons are
-        // taken away again.
+        // In wager mode the bet is settled when the run ends, and the run-again and store buttons
+        // are taken away again.
         if(ifbet)
         {
         	checkebat();
@@ -1501,7 +1504,6 @@ public class buttoncontrol : MonoBehaviour
                 button_mainmenu.active = true;
                 button_id = 2;
                 ifbeginScore = false;
-                resetScore();
                 iconscore.SetActiveRecursively(true);
                 deadtext.SetActiveRecursively(true);
 
@@ -1625,7 +1627,7 @@ public class buttoncontrol : MonoBehaviour
     /// This commits the finished run to the saved totals and then zeroes the run counters. Calling
     /// it twice for one run would count the coins, games and distance twice, and calling it after
     /// zeroing records an empty game. Best distance and best totals use the displayed distance,
-    /// which is twice the step count.
+    /// which is twice the step count. The speed and banner marks go back for the next run.
     /// </summary>
     private void resetScore()
     {
@@ -1662,6 +1664,8 @@ public class buttoncontrol : MonoBehaviour
             nowMeterNum = 0;
             nowMeterNum2 = 0;
             maxScore = 0;
+            meterNum = 200;
+            meterNum2 = 500;
             text_Score.Text = maxScore.ToString();
             text_Distance.Text = ((nowMeterNum2) + "m");
             text_Coins.Text = maxCoin.ToString();
@@ -2287,11 +2291,11 @@ public class buttoncontrol : MonoBehaviour
     	{
             characterScript.EatMy();
             eatSound.Play();
-            death();
             if(lifeNum > 0)
             {
             npcScript1.ResetValue();
             }
+            death();
     	}
 	}
 	/// <summary>
@@ -2393,10 +2397,25 @@ public class buttoncontrol : MonoBehaviour
     	}
 		/// <summary>
 		/// This must mirror the price table in BuyLife. If the two disagree, the label shows one
-		/// price and the purchase charges another.
+		/// price and the purchase charges another. The upgrade labels follow Buycircle's prices.
 		/// </summary>
 		private void InitShop()
     {
+        // The saved upgrade levels are read back, and each label shows its next price.
+        string[] shopPrice = {"1500", "2000", "2500", "3000", "4000", "Max"};
+        shop_circle = PlayerPrefs.GetInt("shop_circle");
+        circle_num.Text = shopPrice[shop_circle];
+        shop_circle_bar.Value = shop_circle*0.2f;
+        shop_tieshi = PlayerPrefs.GetInt("shop_tieshi");
+        tieshi_num.Text = shopPrice[shop_tieshi];
+        shop_tieshi_bar.Value = shop_tieshi*0.2f;
+        shop_wudi = PlayerPrefs.GetInt("shop_wudi");
+        wudi_num.Text = shopPrice[shop_wudi];
+        shop_wudi_bar.Value = shop_wudi*0.2f;
+        shop_wudijiasu = PlayerPrefs.GetInt("shop_wudijiasu");
+        wudijiasu_num.Text = shopPrice[shop_wudijiasu];
+        shop_wudijiasu_bar.Value = shop_wudijiasu*0.2f;
+        
         // A missing key is created as 0 lives, which is also what GetInt returns for it.
         if (!PlayerPrefs.HasKey("liftNum"))
         {
@@ -2730,7 +2749,7 @@ public class buttoncontrol : MonoBehaviour
     /// <summary>
     /// Opens the wager screen. The press counters are zeroed and the display counter is seeded from
     /// the stored wallet, so every stake is checked against that snapshot rather than the saved
-    /// value.
+    /// value. The stakes of the last wager are zeroed too.
     /// </summary>
     public void gotobet(){
     	UnableButton();
@@ -2742,6 +2761,12 @@ public class buttoncontrol : MonoBehaviour
         betnum_ci4 = 0;
         betnum_ci5 = 0;
         betnum_ci6 = 0;
+        bettotalnum1 = 0;
+        bettotalnum2 = 0;
+        bettotalnum3 = 0;
+        bettotalnum4 = 0;
+        bettotalnum5 = 0;
+        bettotalnum6 = 0;
         bitallnum_num = PlayerPrefs.GetInt("totalCoinleft");
         bitallnum.Text = bitallnum_num.ToString();
         
@@ -3189,8 +3214,8 @@ public class buttoncontrol : MonoBehaviour
     	
     	if(nowMeterNum2 >= 7000)
     	{
-    	// The scaled value is written back into the slot field. It stays there until the next
-    	// first press on that slot overwrites it with the base stake.
+    	// The scaled value is written back into the slot field. It stays there until the wager
+    	// screen is opened again.
     	bettotalnum2 = bettotalnum2 * 1.2f;
     	nowbet += (int)bettotalnum2;
     	}else{

@@ -66,7 +66,7 @@ public class MenuTests : GameTest
 		Tap("back");
 		Assert.True(game.button_runagain.active && game.iconscore.active && game.deadtext.active);
 		Assert.False(game.store_list_GameObject.active);
-		Assert.Equal(301, Wallet);
+		Assert.Equal(300, Wallet);
 		Assert.Equal(2, Count("TapjoyAndroid.showDisplayAd"));
 	}
 
@@ -87,6 +87,14 @@ public class MenuTests : GameTest
 		Tap("TapYes");
 		Assert.False(game.dialogBox.active);
 		Assert.Equal(1, Count("TapjoyAndroid.showOffers"));
+		// The level bought stays bought at the next launch.
+		Launch(2000);
+		Tap("TapStore");
+		Assert.Equal("2000", game.circle_num.Text);
+		Assert.Equal(0.2f, game.shop_circle_bar.Value);
+		Tap("Buycircle");
+		Assert.Equal(0, Wallet);
+		Assert.Equal(2, PlayerPrefs.GetInt("shop_circle"));
 	}
 
 	[Fact]
@@ -185,6 +193,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void AWagerStakesSlotsPlaysARunAndSettlesAfterIt()
 	{
+		PlayerPrefs.SetInt("liftNum", 1);
 		Launch(1000);
 		Tap("gotobet");
 		Assert.True(game.myAllBat.active && !game.allbitcoin.active);
@@ -197,12 +206,25 @@ public class MenuTests : GameTest
 		Tap("betPlay");
 		Run(3f);
 		Assert.True(game.uicrazy.active && game.UIGameObject.active);
+		// A spare life carries the run on, and the wager with it.
+		Tap("death");
+		Run(2.5f);
+		Assert.Equal(1000, Wallet);
 		Tap("death");
 		Run(1.2f);
 		Assert.Equal(700, Wallet);
 		Assert.Equal("-300", game.crazymodeltest.Text);
 		Assert.True(game.bitlost.active && !game.bitwin.active);
 		Assert.False(game.button_runagain.active || game.button_store.active);
+		// The settled stakes are not played again.
+		Tap("Tapmainmenu");
+		Tap("TapYes");
+		Run(3.5f);
+		Tap("gotobet");
+		Tap("betPlay");
+		Run(3f);
+		Assert.False(game.UIGameObject.active);
+		Assert.Equal(700, Wallet);
 	}
 
 	[Fact]

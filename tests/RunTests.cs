@@ -170,7 +170,7 @@ public class RunTests : GameTest
 	{
 		Launch();
 		StartRun();
-		Run(5f);
+		RunTo(300);
 		Pause();
 		Tap("TapnewGame");
 		Assert.Equal("New Game", game.text1.Text);
@@ -183,6 +183,8 @@ public class RunTests : GameTest
 		Assert.Equal(1, PlayerPrefs.GetInt("totalGames"));
 		Run(1f);
 		Assert.True(Steps > 0);
+		RunTo(200);
+		Assert.Equal(7f, Speed(), 2);
 	}
 
 	[Fact]
@@ -190,7 +192,7 @@ public class RunTests : GameTest
 	{
 		Launch();
 		StartRun();
-		Run(5f);
+		RunTo(300);
 		Pause();
 		Tap("Tapmainmenu");
 		Assert.Equal("Exit Game", game.text1.Text);
@@ -202,6 +204,9 @@ public class RunTests : GameTest
 		Assert.False(game.UIGameObject.active);
 		Assert.Equal(1, PlayerPrefs.GetInt("totalGames"));
 		Assert.True(PlayerPrefs.GetInt("longestRun") > 0);
+		StartRun();
+		RunTo(200);
+		Assert.Equal(7f, Speed(), 2);
 	}
 
 	[Fact]
@@ -241,7 +246,7 @@ public class RunTests : GameTest
 	}
 
 	[Fact]
-	public void TheReviewPromptComesAtTheThirdGameOverOfTheFirstLaunchOnly()
+	public void TheReviewPromptComesAtTheThirdGameOverAndNotAgain()
 	{
 		Launch();
 		for (int i = 1; i <= 9; i++)
