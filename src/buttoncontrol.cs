@@ -97,13 +97,13 @@ public class buttoncontrol : MonoBehaviour
 	private int shop_wudijiasu;
 	public UIProgressBar CoinBar;
 	public UIProgressBar CoinBar2;
-	private int suibianNum;
+	private int suipianNum;
 	public GameObject suipian1;
 	public GameObject suipian2;
 	public GameObject suipian3;
-	private ButtonShine suipian1ShineSript;
-	private ButtonShine suipian2ShineSript;
-	private ButtonShine suipian3ShineSript;
+	private ButtonShine suipian1ShineScript;
+	private ButtonShine suipian2ShineScript;
+	private ButtonShine suipian3ShineScript;
 	public GameObject moneyButton;
 	public GamePool redGamePool;
 	public GamePool blueGamePool;
@@ -150,7 +150,7 @@ public class buttoncontrol : MonoBehaviour
 	private float TimeID;
 	public GameObject allteachHand;
 	public GameObject allteach;
-	private teachPic teacPicScript;
+	private teachPic teachPicScript;
 	public SpriteText lifeNumText;
 	public SpriteText lifeMoney;
 	private int lifeNum;
@@ -170,7 +170,7 @@ public class buttoncontrol : MonoBehaviour
 	private bool playNow1;
 	private bool playNow2;
 	private bool playNow3;
-	private int beginOrMianNum;
+	private int beginOrMainNum;
 	public GameObject button_Back;
 	public GameObject button_getMoreCoins;
 	public GameObject button_mainmenu;
@@ -186,8 +186,8 @@ public class buttoncontrol : MonoBehaviour
 	public GameObject wu2;
 	public GameObject wu3;
 	public Material skyMaterial;
-	private bool ifappersky;
-	private bool ifdisappersky;
+	private bool ifappearsky;
+	private bool ifdisappearsky;
 	private Color skycolor;
 	private float nowX;
 	private float nowY;
@@ -198,9 +198,9 @@ public class buttoncontrol : MonoBehaviour
 	private float moveNpcTime;
 	private bool moveNpc;
 	private bool ifzanting;
-	private bool ifreusme;
+	private bool ifresume;
 	public date mydate;
-	private bool ififback;
+	private bool ifback;
 	private bool ifnewlife;
 	private int shareid;
 	public GameObject shareButton;
@@ -222,7 +222,7 @@ public class buttoncontrol : MonoBehaviour
 	private string stringArray0;
 	private string stringArray1;
 	private int admobnum;
-	private int chastboostnum;
+	private int chartboostnum;
 	public GameObject betcoins1;
 	public GameObject betcoins1_1;
 	public GameObject betcoins1_2;
@@ -285,11 +285,11 @@ public class buttoncontrol : MonoBehaviour
 	private float guanTime = 1f;
 	private Vector3 addVector3 = new Vector3(1f, 0f, 0f);
 	private Vector3 BackPosition2 = new Vector3(0.455f, -0.793f, -0.031f);
-	private Vector3 Backscall1 = new Vector3(0f, 0.3f, 1f);
-	private Vector3 Backscall2 = new Vector3(0.3f, 0.3f, 1f);
+	private Vector3 Backscale1 = new Vector3(0f, 0.3f, 1f);
+	private Vector3 Backscale2 = new Vector3(0.3f, 0.3f, 1f);
 	private Vector3 cameraPosition1 = new Vector3(-65.42f, 5.42f, -254.2f);
 	private Vector3 cameraPosition2 = new Vector3(-5.46f, 5.42f, -14.3f);
-	private bool ififplay = true;
+	private bool ifplay = true;
 	private int betNum = 1;
 	private int betCoinNum = 500;
 	private bool ifad = true;
@@ -336,9 +336,9 @@ public class buttoncontrol : MonoBehaviour
         ban1.transform.position = ban1Position_begin;
         ban2.transform.position = ban2Position_begin;
         dialogBox.SetActiveRecursively(false);
-        backGround.transform.localScale = Backscall1;
+        backGround.transform.localScale = Backscale1;
         player.magnet = false;
-        teacPicScript = GameObject.Find("teachPic").GetComponent<teachPic>();
+        teachPicScript = GameObject.Find("teachPic").GetComponent<teachPic>();
         myscoll = GameObject.Find("manager").GetComponent<scoll>();
         
         // The shop and death code read the life count from the same key.
@@ -420,9 +420,9 @@ public class buttoncontrol : MonoBehaviour
         buttoncontrolScript = (buttoncontrol)gameObject.GetComponent(typeof(buttoncontrol));
         CoinBar.Value = 0f;
         CoinBar2.Value = 0f;
-        suipian1ShineSript = (ButtonShine)(suipian1.GetComponent("ButtonShine"));
-        suipian2ShineSript = (ButtonShine)(suipian2.GetComponent("ButtonShine"));
-        suipian3ShineSript = (ButtonShine)(suipian3.GetComponent("ButtonShine"));
+        suipian1ShineScript = (ButtonShine)(suipian1.GetComponent("ButtonShine"));
+        suipian2ShineScript = (ButtonShine)(suipian2.GetComponent("ButtonShine"));
+        suipian3ShineScript = (ButtonShine)(suipian3.GetComponent("ButtonShine"));
         suipian1.active = false;
         suipian2.active = false;
         suipian3.active = false;
@@ -537,7 +537,7 @@ public class buttoncontrol : MonoBehaviour
 		}
         
         // The backdrop widens by 1.2 per second until its x scale reaches 0.3, about a quarter
-        // second from 0. It then snaps to Backscall2.
+        // second from 0. It then snaps to Backscale2.
         if(ifchangeBackGround1)
         {
         	if (backGround.transform.localScale.x < 0.3f)
@@ -547,11 +547,11 @@ public class buttoncontrol : MonoBehaviour
         	else if (backGround.transform.localScale.x >= 0.3f)
         	{
         		ifchangeBackGround1 = false;
-        		backGround.transform.localScale = Backscall2;
+        		backGround.transform.localScale = Backscale2;
         	}
         }
         
-        // The backdrop shrinks back to zero and snaps to Backscall1. Whatever was waiting on it
+        // The backdrop shrinks back to zero and snaps to Backscale1. Whatever was waiting on it
         // closing, a resume or a return to the title, is only shown once it is fully gone.
         if(ifchangeBackGround2)
         {
@@ -562,15 +562,15 @@ public class buttoncontrol : MonoBehaviour
         	else if (backGround.transform.localScale.x <= 0f)
         	{
         		ifchangeBackGround2 = false;
-        		backGround.transform.localScale = Backscall1;
+        		backGround.transform.localScale = Backscale1;
         		
-        		if(ifreusme)
+        		if(ifresume)
 				{
 					UIdown.SetActiveRecursively(true);
-					ifreusme = false;
+					ifresume = false;
 				}
 				
-				if(ififback)
+				if(ifback)
 				{
 					
 					button_Objectives.active = true;
@@ -580,7 +580,7 @@ public class buttoncontrol : MonoBehaviour
         			button_Play.active = true;
         			logo.active = true;
         			
-					ififback = false;
+					ifback = false;
 				}
         	}
         }
@@ -590,25 +590,25 @@ public class buttoncontrol : MonoBehaviour
         // Sky alpha climbs to 0.37 at 1/20 per second, about 7.4 s from zero. It fades out twice
         // as fast, at 1/10 per second. The cached skycolor is what gets changed, so it must stay
         // in step with the material.
-        if(ifappersky)
+        if(ifappearsky)
         {
         	if(skyMaterial.color.a < 0.37)
         	{
         		skycolor.a += Time.deltaTime/20;
         		skyMaterial.color = skycolor;
         	}else{
-        		ifappersky = false;
+        		ifappearsky = false;
         	}
         }
         
-        if(ifdisappersky)
+        if(ifdisappearsky)
         {
         	if(skyMaterial.color.a > 0f)
         	{
         		skycolor.a -= Time.deltaTime/10;
         		skyMaterial.color = skycolor;
         	}else{
-        		ifdisappersky = false;
+        		ifdisappearsky = false;
         	}
         }
         
@@ -640,9 +640,9 @@ public class buttoncontrol : MonoBehaviour
 	        playNow2 = true;
 	        guanTime = 1f;
 	        
-	        // beginOrMianNum selects what happens behind the curtain: 0 starts a run and 1 returns
+	        // beginOrMainNum selects what happens behind the curtain: 0 starts a run and 1 returns
 	        // to the title scene.
-	        if(beginOrMianNum == 0)
+	        if(beginOrMainNum == 0)
 	        {
 	        	beginbackBox.active = false;
 	        	
@@ -665,7 +665,7 @@ public class buttoncontrol : MonoBehaviour
         	playNow2 = false;
 	        playNow3 = true;
 	        now_score.Text = "0";
-	        if(beginOrMianNum == 0)
+	        if(beginOrMainNum == 0)
         	{
 	        UIGameObject.SetActiveRecursively(true);
 	        if(!ifbet)
@@ -696,7 +696,7 @@ public class buttoncontrol : MonoBehaviour
         		playerBeginPosition = playerBeginTranform.position;
                 	                myplayer.transform.position = playerBeginPosition;
                 	                myplayer.transform.rotation = new Quaternion(0f,0f,0f,0f);
-                	                backGround.transform.localScale = Backscall1;
+                	                backGround.transform.localScale = Backscale1;
                 	                skycolor.a = 0.37f;
                                     skyMaterial.color = skycolor;
                 	                resetScore();
@@ -705,7 +705,7 @@ public class buttoncontrol : MonoBehaviour
 	      	mycamera.transform.position = tranform_4.position;
         }
         
-        // When it reopens into a run, ififplay is re-armed here. A second start tap is therefore
+        // When it reopens into a run, ifplay is re-armed here. A second start tap is therefore
         // ignored until the curtain has fully cleared.
         if(playNow3)
         {
@@ -721,11 +721,11 @@ public class buttoncontrol : MonoBehaviour
 	        	ban1.transform.position = ban1Position_begin;
 	        	ban2.transform.position = ban2Position_begin;
 			
-				if(beginOrMianNum == 0){
+				if(beginOrMainNum == 0){
 	        	ifTapPlay = true;
 	        	tapPlayTime = 0.3f;
 	        	tapBox.active = false;
-        	ififplay = true;
+        	ifplay = true;
 					lifeUINumText.Text = lifeNum.ToString();
 					groundSound1.Stop();
 					groundSound2.Play();
@@ -778,7 +778,7 @@ public class buttoncontrol : MonoBehaviour
 	        // 400 steps that is 10 + 100 = 110 per tick.
 	        if(Time.frameCount%5 == 0)
 	        {
-	        	maxScore =  maxScore+suibianNum*5 + nowMeterNum/4;
+	        	maxScore =  maxScore+suipianNum*5 + nowMeterNum/4;
 	        	now_score.Text = maxScore.ToString();
 	        }
     	}
@@ -843,24 +843,24 @@ public class buttoncontrol : MonoBehaviour
     }
 
     /// <summary>
-    /// ififplay guards against repeated taps. It is cleared here and set again only when the
+    /// ifplay guards against repeated taps. It is cleared here and set again only when the
     /// curtain reopens into a run.
     /// </summary>
     public void TapBegin()
     {
-		if(ififplay)
+		if(ifplay)
         {
         	ifTapPlay = false;
         	tapPlayTime = 0f;
         
-        	beginOrMianNum = 0;
+        	beginOrMainNum = 0;
         	playNow1 = true;
         
         pannumTime = Time.time+7f;
         ifbeginNpc = true;
         npcScript1.ResetValue();
         smoothfollowScript.setifdead();
-        ififplay = false;
+        ifplay = false;
         
                 	       TapjoyAndroid.getTapPoints();
         	}
@@ -891,7 +891,7 @@ public class buttoncontrol : MonoBehaviour
         characterScript.setNotAlive();
         button_id = 2;
         ifbeginScore = false;
-        suibianNum = 0;
+        suipianNum = 0;
         suipian1.active = false;
         suipian2.active = false;
         suipian3.active = false;
@@ -922,7 +922,7 @@ public class buttoncontrol : MonoBehaviour
         UIdown.SetActiveRecursively(false);
         characterScript.setAlive();
         ifbeginScore = true;
-        ifreusme = true;
+        ifresume = true;
         groundSound1.Stop();
         groundSound2.Play();
         
@@ -989,7 +989,7 @@ public class buttoncontrol : MonoBehaviour
             characterScript.setAlive();
             ifbeginScore = true;
             UIdown.SetActiveRecursively(true);
-            suibianNum = 0;
+            suipianNum = 0;
             suipian1.active = false;
             suipian2.active = false;
             suipian3.active = false;
@@ -1008,7 +1008,7 @@ public class buttoncontrol : MonoBehaviour
             button_id = 0;
             smoothfollowScript.setifdead();
 
-            backGround.transform.localScale = Backscall1;
+            backGround.transform.localScale = Backscale1;
             skycolor.a = 0.37f;
             skyMaterial.color = skycolor;
             
@@ -1020,9 +1020,9 @@ public class buttoncontrol : MonoBehaviour
         else if (yesID == 1)
         {
             androidbackid = 0;
-            // Going to the main menu reuses the curtain with beginOrMianNum 1, so the title scene
+            // Going to the main menu reuses the curtain with beginOrMainNum 1, so the title scene
             // is rebuilt while it is shut.
-            beginOrMianNum = 1;
+            beginOrMainNum = 1;
             ifbet = false;
             renmian.SetActiveRecursively(true);
             if(teachId == 0)
@@ -1258,8 +1258,8 @@ public class buttoncontrol : MonoBehaviour
             ifnewlife = false;
             // The share button only appears for a run longer than the stored best. resetScore
             // later writes that best, so this check must come before it.
-            int longsetRunline = PlayerPrefs.GetInt("longestRun");
-            if (this.nowMeterNum2 > longsetRunline)
+            int longestRun = PlayerPrefs.GetInt("longestRun");
+            if (this.nowMeterNum2 > longestRun)
             {
                 shareid = 0;
                 this.shareButton.active = true;
@@ -1268,7 +1268,7 @@ public class buttoncontrol : MonoBehaviour
 
             // Both ad counters rise once per ended run. The interstitial is shown every time, and
             // the banner is recreated with a fresh ten-second timer.
-            chastboostnum++;
+            chartboostnum++;
             admobnum++;
 
             ChartBoostAndroid.cacheInterstitial(null);
@@ -1356,15 +1356,15 @@ public class buttoncontrol : MonoBehaviour
 
 
         player.magnet = false;
-        teacPicScript.Reste();
+        teachPicScript.Reste();
 
         groundSound1.Play();
         groundSound2.Stop();
         initAchievement();
         ifzanting = false;
         ifnewlife = false;
-        int longsetRunline1 = PlayerPrefs.GetInt("longestRun");
-        if (this.nowMeterNum2 > longsetRunline1)
+        int longestRun = PlayerPrefs.GetInt("longestRun");
+        if (this.nowMeterNum2 > longestRun)
         {
             shareid = 0;
             this.shareButton.active = true;
@@ -1378,7 +1378,7 @@ public class buttoncontrol : MonoBehaviour
             button_store.active = false;
         }
 
-        chastboostnum++;
+        chartboostnum++;
         admobnum++;
 
         ChartBoostAndroid.cacheInterstitial(null);
@@ -1444,7 +1444,7 @@ public class buttoncontrol : MonoBehaviour
             		smoothfollowScript.notsetlook();
             		ifbeginScore = true;
             		UI_BEGIN.active = true;
-            		suibianNum = 0;
+            		suipianNum = 0;
             		    suipian1.active = false;
             		    suipian2.active = false;
             		    suipian3.active = false;
@@ -1469,7 +1469,7 @@ public class buttoncontrol : MonoBehaviour
 			
 			checkSkill3();
 			
-			 backGround.transform.localScale = Backscall1;
+			 backGround.transform.localScale = Backscale1;
 			 skycolor.a = 0.37f;
             skyMaterial.color = skycolor;
 			
@@ -1480,7 +1480,7 @@ public class buttoncontrol : MonoBehaviour
 	
 	private void resetMyself()
 	{
-	suibianNum = 0;
+	suipianNum = 0;
 		            suipian1.active = false;
 		            suipian2.active = false;
 		            suipian3.active = false;
@@ -1535,7 +1535,7 @@ public class buttoncontrol : MonoBehaviour
                 UnableButton();
                 TapjoyAndroid.destroyBanner();
                 // The title buttons are only re-shown once the backdrop finishes shrinking.
-                ififback = true;
+                ifback = true;
                 moneyButton.SetActiveRecursively(false);
                 ifchangeBackGround2 = true;
                 
@@ -1633,7 +1633,7 @@ public class buttoncontrol : MonoBehaviour
     {
     	int totalCoinleft = PlayerPrefs.GetInt("totalCoinleft");
             int highestScore = PlayerPrefs.GetInt("highestScore");
-            int longsetRun = PlayerPrefs.GetInt("longestRun");
+            int longestRun = PlayerPrefs.GetInt("longestRun");
             int mostCoin = PlayerPrefs.GetInt("mostCoin");
             int totalGames = PlayerPrefs.GetInt("totalGames");
             int totalDistance = PlayerPrefs.GetInt("totalDistance");
@@ -1650,7 +1650,7 @@ public class buttoncontrol : MonoBehaviour
             {
                 PlayerPrefs.SetInt("mostCoin", maxCoin);
             }
-            if (nowMeterNum2 > longsetRun)
+            if (nowMeterNum2 > longestRun)
             {
                 PlayerPrefs.SetInt("longestRun", nowMeterNum2);
             }
@@ -2286,7 +2286,7 @@ public class buttoncontrol : MonoBehaviour
 	/// </summary>
 	public void Bandao()
 	{
-		suibianNum = 0;
+		suipianNum = 0;
     	if(npcScript1.OnStumble())
     	{
             characterScript.EatMy();
@@ -2338,36 +2338,36 @@ public class buttoncontrol : MonoBehaviour
                 	            CoinBar2.Value = 0f;
                 	            scoreBlaskSsound.Play();
 
-                	            if (suibianNum == 0)
+                	            if (suipianNum == 0)
                 	            {
-                	                suibianNum++;
+                	                suipianNum++;
                 	                suipian1.active  = true;
-                	                suipian1ShineSript.SetBegin();
+                	                suipian1ShineScript.SetBegin();
 
                 	                suipian2.active = false;
                 	                suipian3.active = false;
                 	                num50.active = true;
                 	                maxScore += 50;
                 	            }
-                	            else if (suibianNum == 1)
+                	            else if (suipianNum == 1)
                 	            {
-                	                suibianNum++;
+                	                suipianNum++;
                 	                suipian1.active = true;
-                	                suipian1ShineSript.SetBegin();
+                	                suipian1ShineScript.SetBegin();
                 	                suipian2.active = true;
-                	                suipian2ShineSript.SetBegin();
+                	                suipian2ShineScript.SetBegin();
                 	                suipian3.active = false;
                 	                num200.active = true;
                 	                maxScore += 200;
                 	            }
-                	            else if (suibianNum == 2)
+                	            else if (suipianNum == 2)
                 	            {
                 	                suipian1.active = true;
-                	                suipian1ShineSript.SetBegin();
+                	                suipian1ShineScript.SetBegin();
                 	                suipian2.active = true;
-                	                suipian2ShineSript.SetBegin();
+                	                suipian2ShineScript.SetBegin();
                 	                suipian3.active = true;
-                	                suipian3ShineSript.SetBegin();
+                	                suipian3ShineScript.SetBegin();
                 	                num500.active = true;
                 	                maxScore += 500;
                 	            }
@@ -2661,7 +2661,7 @@ public class buttoncontrol : MonoBehaviour
         {
             wu2.SetActiveRecursively(true);
             wu3.SetActiveRecursively(true);
-            ifappersky = true;
+            ifappearsky = true;
         }
     }
     public void setNotVisableSky()
@@ -2670,7 +2670,7 @@ public class buttoncontrol : MonoBehaviour
         {
             wu2.SetActiveRecursively(false);
             wu3.SetActiveRecursively(false);
-            ifdisappersky = true;
+            ifdisappearsky = true;
         }
     }
     
@@ -3180,7 +3180,7 @@ public class buttoncontrol : MonoBehaviour
     
     /// <summary>
     /// A run in wager mode only starts when at least one slot holds a stake. TapBegin still applies
-    /// its own ififplay guard.
+    /// its own ifplay guard.
     /// </summary>
     public void betPlay()
     {
