@@ -877,7 +877,7 @@ public class buttoncontrol : MonoBehaviour
     	{
         text_Score.Text = maxScore.ToString();
         // Paused distance is shown without a unit, while the game-over screen adds "m".
-        text_Distance.Text = ((nowMeterNum2)).ToString();
+        text_Distance.Text = nowMeterNum2.ToString();
         text_Coins.Text = maxCoin.ToString();
 	
         tapBox.active = false;
@@ -1200,9 +1200,9 @@ public class buttoncontrol : MonoBehaviour
         if (lifeNum == 0)
         {
             GameObject deadModel = ObjectPool.self.getObject(personID == 0 ? "man" : "woman");
-            deadModel.transform.position = this.myplayer.transform.position;
-            deadModel.transform.rotation = this.myplayer.transform.rotation;
-            this.myplayer.SetActiveRecursively(false);
+            deadModel.transform.position = myplayer.transform.position;
+            deadModel.transform.rotation = myplayer.transform.rotation;
+            myplayer.SetActiveRecursively(false);
 
 
             deadModel.SetActiveRecursively(true);
@@ -1210,8 +1210,8 @@ public class buttoncontrol : MonoBehaviour
             ObjectPool.self.addObject(deadModel);
 
 
-            this.myplayer.transform.position = this.playerBeginTranform.position;
-            this.myplayer.SetActiveRecursively(true);
+            myplayer.transform.position = playerBeginTranform.position;
+            myplayer.SetActiveRecursively(true);
             yield return 1;
 
             // These restore the static speed and banner thresholds, so the next run starts from
@@ -1238,7 +1238,7 @@ public class buttoncontrol : MonoBehaviour
             deadtext.SetActiveRecursively(true);
 
             text_Score.Text = maxScore.ToString();
-            text_Distance.Text = ((nowMeterNum2) + "m");
+            text_Distance.Text = nowMeterNum2 + "m";
             text_Coins.Text = maxCoin.ToString();
             // A bridge held by a skill is dropped on death so it does not carry into the next run.
             if (ifskill3 || ifskill4)
@@ -1259,10 +1259,10 @@ public class buttoncontrol : MonoBehaviour
             // The share button only appears for a run longer than the stored best. resetScore
             // later writes that best, so this check must come before it.
             int longestRun = PlayerPrefs.GetInt("longestRun");
-            if (this.nowMeterNum2 > longestRun)
+            if (nowMeterNum2 > longestRun)
             {
                 shareid = 0;
-                this.shareButton.active = true;
+                shareButton.active = true;
             }
 
 
@@ -1343,7 +1343,7 @@ public class buttoncontrol : MonoBehaviour
         deadtext.SetActiveRecursively(true);
 
         text_Score.Text = maxScore.ToString();
-        text_Distance.Text = ((nowMeterNum2) + "m");
+        text_Distance.Text = nowMeterNum2 + "m";
         text_Coins.Text = maxCoin.ToString();
         if (ifskill3 || ifskill4)
         {
@@ -1364,10 +1364,10 @@ public class buttoncontrol : MonoBehaviour
         ifzanting = false;
         ifnewlife = false;
         int longestRun = PlayerPrefs.GetInt("longestRun");
-        if (this.nowMeterNum2 > longestRun)
+        if (nowMeterNum2 > longestRun)
         {
             shareid = 0;
-            this.shareButton.active = true;
+            shareButton.active = true;
         }
 
 
@@ -1667,7 +1667,7 @@ public class buttoncontrol : MonoBehaviour
             meterNum = 200;
             meterNum2 = 500;
             text_Score.Text = maxScore.ToString();
-            text_Distance.Text = ((nowMeterNum2) + "m");
+            text_Distance.Text = nowMeterNum2 + "m";
             text_Coins.Text = maxCoin.ToString();
             now_coin.Text = maxCoin.ToString();
     }
