@@ -540,11 +540,11 @@ public class buttoncontrol : MonoBehaviour
         // second from 0. It then snaps to Backscale2.
         if(ifchangeBackGround1)
         {
-        	if (backGround.transform.localScale.x < 0.3f)
+        	if (backGround.transform.localScale.x < Backscale2.x)
         	{
         		backGround.transform.localScale = backGround.transform.localScale+addVector3*Time.deltaTime*1.2f;
         	}
-        	else if (backGround.transform.localScale.x >= 0.3f)
+        	else if (backGround.transform.localScale.x >= Backscale2.x)
         	{
         		ifchangeBackGround1 = false;
         		backGround.transform.localScale = Backscale2;
@@ -709,13 +709,13 @@ public class buttoncontrol : MonoBehaviour
         // ignored until the curtain has fully cleared.
         if(playNow3)
         {
-        	if(ban1.transform.position.x < 0.6f)
+        	if(ban1.transform.position.x < ban1Position_begin.x)
 	        {
 	        	ban1.transform.position = ban1.transform.position + banPosition_add * Time.deltaTime*45f;
 	        ban2.transform.position = ban2.transform.position - banPosition_add * Time.deltaTime*45f;
 	        SplineControllerScript.enabled = true;
 	        }
-	        else if(ban1.transform.position.x > 0.6f)
+	        else if(ban1.transform.position.x > ban1Position_begin.x)
 	        {
 	        	playNow3 = false;
 	        	ban1.transform.position = ban1Position_begin;
